@@ -11,7 +11,7 @@ public class Tranquilizer : Script {
 	Ped pd;
 	ScriptSettings config;
 	int duration;
-	Ped player = Game.Player.Character;
+	Ped player => Game.Player.Character;
 	Player pl = Game.Player;
 	bool enabled = false;
 

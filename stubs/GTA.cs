@@ -17,6 +17,7 @@ public class Script {
 		while ((line = Console.ReadLine()) != null)
 		{
 			string[] words = line.Split(' ');
+			if (words[0] == "switch") Game.Player.Character = new Ped();
 			if (words[0] == "aim") World.Peds.Add(Game.Player.Target = new Ped { Name = words[1] });
 			if (words[0] == "weapon") Game.Player.Character.Weapons.Current.Hash = (WeaponHash)Enum.Parse(typeof(WeaponHash), words[1]);
 			if (words[0] == "key") script.KeyUp(script, new KeyEventArgs((Keys)Enum.Parse(typeof(Keys), words[1])));
@@ -69,7 +70,7 @@ public class ScriptSettings {
 		string current = null;
 		foreach (string line in lines)
 		{
-			string[] pair = line.Trim().Split('=');
+			string[] pair = line.Split('=');
 			if (pair[0].StartsWith("[")) current = pair[0];
 			else if (current == "[" + section + "]" && pair[0].Trim() == name) return (T)Convert.ChangeType(pair[1].Trim(), typeof(T));
 		}
